@@ -1,0 +1,10 @@
+using UnityEngine;
+
+/// <summary>
+/// An unset value means no annotation.
+/// </summary>
+public enum AN_PlusBtnAnnotation {
+	ANNOTATION_NONE = 0,
+	ANNOTATION_BUBBLE = 1,
+	ANNOTATION_INLINE = 2
+}

@@ -1,0 +1,9 @@
+/// <summary>
+/// Success is 0, so an unset value reads as success.
+/// </summary>
+public enum GADInAppResolution : int {
+	RESOLUTION_SUCCESS      = 0,
+	RESOLUTION_FAILURE      = 1,
+	RESOLUTION_INVALID_PRODUCT = 2,
+	RESOLUTION_CANCELLED   = 3,
+}

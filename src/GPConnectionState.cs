@@ -1,0 +1,10 @@
+/// <summary>
+/// Numbers rise with connection progress; unset reads as UNCONFIGURED.
+/// </summary>
+public enum GPConnectionState {
+	STATE_UNCONFIGURED = 0,
+	STATE_DISCONNECTED = 1,
+	STATE_CONNECTING = 2,
+	STATE_CONNECTED = 3
+	
+}

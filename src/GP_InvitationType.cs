@@ -1,0 +1,10 @@
+using UnityEngine;
+
+/// <summary>
+/// An unset value reads as a real-time invitation.
+/// </summary>
+public enum GP_InvitationType
+{
+	INVITATION_TYPE_REAL_TIME = 0,
+	INVITATION_TYPE_TURN_BASED = 1
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+/// <summary>
+/// Plain int constants, numbered from 0; SLOT_3 is the highest named.
+/// </summary>
+public static class GoogleCloudSlot {
+	public const int SLOT_0 = 0;
+	public const int SLOT_1 = 1;
+	public const int SLOT_2 = 2;
+	public const int SLOT_3 = 3;
+}
