@@ -416,10 +416,10 @@ public class GameMain : MonoBehaviour {
 		double nowTime = BeginTime;
 		
 		// Retries until all 18 slots hold a placed, non-overlapping word. After 30000 ms without
-		// finishing, the list is cleared and placement starts over from the first slot, but
-		// letters already written to Letters stay on the grid.
+		// finishing, the list and the grid are cleared and placement starts over from the first slot.
 		do {
 				if (nowTime - BeginTime > TimeOut) {					
+					resetLetters();
 					resetWordList();
 					index = 0;
 					BeginTime = GetCurrentMillis();
