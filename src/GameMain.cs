@@ -83,6 +83,9 @@ public class GameMain : MonoBehaviour {
 	
 	// Notification
 	private bool showDialog = false;
+	string toastMessage;
+	double toastTime;
+	const double TOAST_LENGTH = 2000;
 	
 	void Awake()
 	{
@@ -296,6 +299,10 @@ public class GameMain : MonoBehaviour {
 				styleToUse = "textStyle";
 			}
 			GUI.Label(new Rect(360, 840 + Index * 28, 100, 20), WordList[Index + 12].getWord(), mySkin.GetStyle(styleToUse));
+		}
+		// The toast of a found word shows for a short time between the grid and the word list.
+		if (toastMessage != null && GetCurrentMillis() - toastTime < TOAST_LENGTH) {
+			GUI.Label(new Rect(25, 790, 550, 30), toastMessage, mySkin.GetStyle("textStyle"));
 		}
 	}
 
@@ -991,6 +998,8 @@ public class GameMain : MonoBehaviour {
   	}
   
   	public void makeToast(string message, int textColor, int backColor) {
+		toastMessage = message;
+		toastTime = GetCurrentMillis();
   	}
   
  	public void makeToast(string message, double textSize, int fromTop, int colorText, int colorBackground, bool isLongToast) {
