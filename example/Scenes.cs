@@ -6,7 +6,7 @@ using UnityEngine;
 
 public class Scene
 {
-	public readonly List<GameObject> objects = new List<GameObject>();
+	private readonly List<GameObject> objects = new List<GameObject>();
 
 	public Scene()
 	{
@@ -22,11 +22,6 @@ public class Scene
 		gameObject.transform.localScale = new Vector3(width, height, 1);
 		objects.Add(gameObject);
 		return gameObject;
-	}
-
-	public GameObject Find(string name)
-	{
-		return objects.First(gameObject => gameObject.name == name);
 	}
 
 	public void Send(string methodName)
