@@ -41,6 +41,12 @@ public class GameTests
 		return string.Concat(Enumerable.Range(0, length).Select(i => game.LetterAt(x1 + i * dx, y1 + i * dy).GetComponent<MeshRenderer>().material.name.ToUpper()));
 	}
 
+	/// <summary>Where a bar starting at cell (column, row) stands: the cell's centre in the grid's 0..1 space, row 0 at the top.</summary>
+	static Vector2 BarPoint(int column, int row)
+	{
+		return new Vector2(column * .1f + .05f, (9 - row) * .1f + .05f);
+	}
+
 	static string Reverse(string text)
 	{
 		return new string(text.Reverse().ToArray());
@@ -110,8 +116,8 @@ public class GameTests
 		Assert.True(audio.isPlaying);
 		Assert.Equal("TRUE_BOOL", PlayerPrefs.GetString("Found0", ""));
 		Vector3 bar = game.main.DrawFound[0].transform.localPosition;
-		Assert.Equal(word.x1 * .1f + .05f, bar.x, 4);
-		Assert.Equal((9 - word.y1) * .1f + .05f, bar.y, 4);
+		Assert.Equal(BarPoint(word.x1, word.y1).x, bar.x, 4);
+		Assert.Equal(BarPoint(word.x1, word.y1).y, bar.y, 4);
 		// The toast of the word, beside the list.
 		Assert.Equal(word.word, GUI.labels[GameMain.MaxWords].text);
 	}
@@ -152,7 +158,7 @@ public class GameTests
 		game.Frame($"down {word.x1} {word.y1}");
 		game.Frame($"move {x} {y}");
 		Transform bar = game.main.DrawSelected.transform;
-		Vector2 from = new Vector2(word.x1 * .1f + .05f, (9 - word.y1) * .1f + .05f), to = new Vector2(x * .1f + .05f, (9 - y) * .1f + .05f);
+		Vector2 from = BarPoint(word.x1, word.y1), to = BarPoint(x, y);
 		Assert.Equal(Vector2.Distance(from, to) + .033333333f, bar.localScale.x, 4);
 		Assert.Equal(from.x, bar.localPosition.x, 4);
 		Assert.Equal(from.y, bar.localPosition.y, 4);
@@ -178,7 +184,7 @@ public class GameTests
 		Assert.Equal(list, GUI.labels.Select(label => label.text));
 		Assert.Equal(3, Array.IndexOf(ListStyles(), "textStyleGray"));
 		Assert.Single(ListStyles(), "textStyleGray");
-		Assert.Equal(word.x1 * .1f + .05f, second.main.DrawFound[3].transform.localPosition.x, 4);
+		Assert.Equal(BarPoint(word.x1, word.y1).x, second.main.DrawFound[3].transform.localPosition.x, 4);
 	}
 
 	[Fact]
