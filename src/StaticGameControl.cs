@@ -27,7 +27,7 @@ public class StaticGameControl : MonoBehaviour
 	public static double AdTimer = GetCurrentMilliseconds ();
 	
 	// Save / Load Fields
-	public static DateTime WALL_DATE = DateTime.Parse("01/03/2015");
+	public static DateTime WALL_DATE = DateTime.Parse("01/03/2015", System.Globalization.CultureInfo.InvariantCulture);
 
 	// Variables
 	private static bool IsDialogShowing = false;
@@ -69,12 +69,12 @@ public class StaticGameControl : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Milliseconds since UTC midnight, 0 to 86,400,000; it falls back to 0 at midnight, so a
-	/// difference spanning midnight is negative.
+	/// Milliseconds of UTC time since the year 1; it keeps rising across midnight, so a
+	/// difference of two readings is the time between them.
 	/// </summary>
 	public static double GetCurrentMilliseconds ()
 	{
-		return System.DateTime.UtcNow.TimeOfDay.TotalMilliseconds;
+		return System.DateTime.UtcNow.Ticks / (double)System.TimeSpan.TicksPerMillisecond;
 	}
 
 	public static void SetShowAdWhenLoaded(bool show)

@@ -105,6 +105,29 @@ public class GameTests
 	}
 
 	[Fact]
+	public void NewPuzzleStartsOverOnACleanGridWhenPlacementTimesOut()
+	{
+		// At first every entry of the word list is the same word, so the second slot never fills
+		// while repeats cover the grid in Q; the real words come back well before the 30-second timeout.
+		var words = Database.GetWordDB();
+		object[] real = words.ToArray();
+		for (int index = 0; index < words.Count; index++) {
+			words[index] = "QQQQQQQQ";
+		}
+		try {
+			var game = System.Threading.Tasks.Task.Run(NewGame);
+			Thread.Sleep(5000);
+			for (int index = 0; index < words.Count; index++) {
+				words[index] = real[index];
+			}
+			Assert.True(game.Wait(60000), "the puzzle never finished");
+			Assert.All(Enumerable.Range(0, GameMain.MaxWords), index => Assert.Contains(Saved(index).word, real));
+		} finally {
+			words.SetRange(0, real);
+		}
+	}
+
+	[Fact]
 	public void DraggingAlongAListedWordMarksItFound()
 	{
 		GameScene game = NewGame();
