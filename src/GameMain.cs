@@ -105,7 +105,7 @@ public class GameMain : MonoBehaviour {
 		
 		InitAdTimer = GetCurrentMillis();
 
-		Screen.sleepTimeout = (int) SleepTimeout.NeverSleep;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 				
 		if (PlayerPrefs.GetString("IsGameSaved500", "FALSE_BOOL") == "FALSE_BOOL") {
 			isNewGame = true;
@@ -217,10 +217,10 @@ public class GameMain : MonoBehaviour {
 				for (int X = 0; X < 10; X++) {
 					Bounds TempBounds = LetterObjs[X,Y].GetComponent<BoxCollider>().bounds;
 					if (TempBounds.Contains(new Vector3(mouseX, mouseY, LetterObjs[X,Y].GetComponent<BoxCollider>().bounds.max.z))) {
-						vecStart.x = (int)X;
-						vecStart.y = (int)Y;
-						vecEnd.x = (int)X;
-						vecEnd.y = (int)Y;
+						vecStart.x = X;
+						vecStart.y = Y;
+						vecEnd.x = X;
+						vecEnd.y = Y;
 					}
 				}
 			}
@@ -254,13 +254,11 @@ public class GameMain : MonoBehaviour {
 						// The start comes from the touch-down cell; each move re-checks the whole
 						// line from that start, so a word is marked as soon as the drag reaches
 						// its last letter.
-						int mousePosX = (int)vecStart.x, mousePosY = (int)vecStart.y, newMousePosX, newMousePosY;
+						int mousePosX = (int)vecStart.x, mousePosY = (int)vecStart.y;
 
-						vecEnd.x = (int)X;
-						vecEnd.y = (int)Y;
-						newMousePosX = X;
-						newMousePosY = Y;
-						checkMarkWord(mousePosX, mousePosY, newMousePosX, newMousePosY);
+						vecEnd.x = X;
+						vecEnd.y = Y;
+						checkMarkWord(mousePosX, mousePosY, X, Y);
 
 
 					}
@@ -433,8 +431,6 @@ public class GameMain : MonoBehaviour {
 				}			
 				nowTime = GetCurrentMillis();
 				string word = addWordSize(index, wordSize[index]);
-				if (word == System.String.Empty) {
-				}
 				// An empty result means no word of this size fit in any of the six directions; the
 				// slot is retried on the next pass with a new random start in WordDB.
 				if (!checkIfRepeat(word, index) && word.Length > 0) {
@@ -476,11 +472,11 @@ public class GameMain : MonoBehaviour {
 	
 	void loadGameBoard(int X, int Y) {
 
-		String Ch2 = Letters[X,Y].ToString();		
-		LetterObjs[X,Y].GetComponent<LetterScript>().Letter = Ch2;
+		String CellLetter = Letters[X,Y];		
+		LetterObjs[X,Y].GetComponent<LetterScript>().Letter = CellLetter;
 		LetterObjs[X,Y].GetComponent<LetterScript>().Empty = false;
 
-		Material TempMaterial = Resources.Load(Ch2.Trim().ToLower(), typeof(Material)) as Material;
+		Material TempMaterial = Resources.Load(CellLetter.Trim().ToLower(), typeof(Material)) as Material;
 
 		LetterObjs[X,Y].GetComponent<MeshRenderer>().GetComponent<Renderer>().material = TempMaterial;
 
@@ -874,8 +870,8 @@ public class GameMain : MonoBehaviour {
 			letterIndex++;
 		}
 		
-		Vector2 Vec1cr = new Vector2((float)X, (float)yOffset);
-		Vector2 Vec2cr = new Vector2((float)X, (float)(yOffset+word.Length-1));
+		Vector2 Vec1cr = new Vector2(X, yOffset);
+		Vector2 Vec2cr = new Vector2(X, yOffset+word.Length-1);
 		WordList[indexWord].SetVectorsCR(Vec1cr, Vec2cr);
 		
 	}
@@ -888,8 +884,8 @@ public class GameMain : MonoBehaviour {
 			letterIndex++;
 		}
 		
-		Vector2 Vec1cr = new Vector2((float)xOffset, (float)Y);
-		Vector2 Vec2cr = new Vector2((float)(xOffset+word.Length-1), (float)Y);
+		Vector2 Vec1cr = new Vector2(xOffset, Y);
+		Vector2 Vec2cr = new Vector2(xOffset+word.Length-1, Y);
 		WordList[indexWord].SetVectorsCR(Vec1cr, Vec2cr);
 	}
 
@@ -903,8 +899,8 @@ public class GameMain : MonoBehaviour {
 			Y++;
 		}
 		
-		Vector2 Vec1cr = new Vector2((float)startX, (float)yOffset);
-		Vector2 Vec2cr = new Vector2((float)(startX - word.Length + 1), (float)(yOffset + word.Length - 1));
+		Vector2 Vec1cr = new Vector2(startX, yOffset);
+		Vector2 Vec2cr = new Vector2(startX - word.Length + 1, yOffset + word.Length - 1);
 		WordList[indexWord].SetVectorsCR(Vec1cr, Vec2cr);
 	}
 	
@@ -916,8 +912,8 @@ public class GameMain : MonoBehaviour {
 			Y++;
 		}
 		
-		Vector2 Vec1cr = new Vector2((float)startX, (float)yOffset);
-		Vector2 Vec2cr = new Vector2((float)(startX + word.Length - 1), (float)(yOffset + word.Length - 1));
+		Vector2 Vec1cr = new Vector2(startX, yOffset);
+		Vector2 Vec2cr = new Vector2(startX + word.Length - 1, yOffset + word.Length - 1);
 		WordList[indexWord].SetVectorsCR(Vec1cr, Vec2cr);
 	}
 	
@@ -931,8 +927,8 @@ public class GameMain : MonoBehaviour {
 			Y--;
 		}
 		
-		Vector2 Vec1cr = new Vector2((float)startX, (float)(9-yOffset));
-		Vector2 Vec2cr = new Vector2((float)(startX - word.Length + 1), (float)(9 - yOffset- word.Length + 1));
+		Vector2 Vec1cr = new Vector2(startX, 9-yOffset);
+		Vector2 Vec2cr = new Vector2(startX - word.Length + 1, 9 - yOffset- word.Length + 1);
 		WordList[indexWord].SetVectorsCR(Vec1cr, Vec2cr);
 	}
 	
@@ -944,8 +940,8 @@ public class GameMain : MonoBehaviour {
 			Y--;
 		}
 		
-		Vector2 Vec1cr = new Vector2((float)startX, (float)(9-yOffset));
-		Vector2 Vec2cr = new Vector2((float)(startX + word.Length - 1), (float)(9 - yOffset - word.Length + 1));
+		Vector2 Vec1cr = new Vector2(startX, 9-yOffset);
+		Vector2 Vec2cr = new Vector2(startX + word.Length - 1, 9 - yOffset - word.Length + 1);
 		WordList[indexWord].SetVectorsCR(Vec1cr, Vec2cr);
 	}
 	
@@ -1235,7 +1231,6 @@ public class GameMain : MonoBehaviour {
 		} else if ( startY == endY ) {
 			if ( startX > endX ) {
 				String strTmp1 = string.Empty;
-				int index = 0;
 				// Reads the row left to right from endX, so a right-to-left drag yields the
 				// reversed word; matchWord accepts either direction.
 				for ( int X = endX; X <= startX; X++ ) {
@@ -1248,7 +1243,6 @@ public class GameMain : MonoBehaviour {
 				}
 			} else if ( startX < endX ) {
 				String strTmp1 = string.Empty;
-				int index = 0;
 				for ( int X = startX; X <= endX; X++ ) {
 					strTmp1 = strTmp1 + Letters[X,startY];
 				}
@@ -1284,9 +1278,7 @@ public class GameMain : MonoBehaviour {
 			tmp = tmp + word.Substring(Index,1);
 		}
 		
-		word = tmp;
-		
-		return word;
+		return tmp;
 	}
 	
 	bool matchWord(String word) {
