@@ -9,7 +9,7 @@ public class GameMain : MonoBehaviour {
 
 	public enum GameState {LOADING, WORDSEARCHFUN, GAMEOVER};
 	
-	private GameMain.GameState gameState;
+	private GameState gameState;
 	
 	public const int MaxWords = 18;
 	
@@ -118,10 +118,10 @@ public class GameMain : MonoBehaviour {
 				// LetterObjTmp is laid out row by row: index Y*10+X, so (3,2) maps to 23.
 				LetterObjs[X,Y] = LetterObjTmp[Y*10 + X];
 				LetterObjs[X,Y].GetComponent<LetterScript>().Letter = ((char)StaticGameControl.GetRndNum(65, 90)).ToString();
-				Vector3 ScaleOrg = LetterObjs[X,Y].transform.localPosition;
+				Vector3 LocalPosition = LetterObjs[X,Y].transform.localPosition;
 				Vector3 LocalScale = LetterObjs[X,Y].transform.localScale;
 				float Delta = 0;
-				LetterObjs[X,Y].transform.localPosition = new Vector3(ScaleOrg.x + Delta, ScaleOrg.y + Delta, 0);
+				LetterObjs[X,Y].transform.localPosition = new Vector3(LocalPosition.x + Delta, LocalPosition.y + Delta, 0);
 				LetterObjs[X,Y].transform.localScale = new Vector3(LocalScale.x - 2 * Delta, LocalScale.y - 2 * Delta, 1);
 			}
 		}
@@ -211,7 +211,7 @@ public class GameMain : MonoBehaviour {
 		
 		// Sets the start and end to the cell under the finger. If no cell is hit, both stay at -1
 		// and later moves are ignored by checkMarkWord.
-		if (isMouseDown == false && gameState == GameMain.GameState.WORDSEARCHFUN && isInputPaused == false && showDialog == false) {
+		if (isMouseDown == false && gameState == GameState.WORDSEARCHFUN && isInputPaused == false && showDialog == false) {
 			isMouseDown = true;
 			for (int Y = 0; Y < 10; Y++) {
 				for (int X = 0; X < 10; X++) {
@@ -323,8 +323,8 @@ public class GameMain : MonoBehaviour {
 	void updateRender() {
 		// Waits 500 ms after the last word before showing the game-over label, and records the
 		// finished game only once because the state changes here.
-		if (isGameOver && gameState != GameMain.GameState.GAMEOVER && GetCurrentMillis() - gameOverTimer > 500) {
-			gameState = GameMain.GameState.GAMEOVER;
+		if (isGameOver && gameState != GameState.GAMEOVER && GetCurrentMillis() - gameOverTimer > 500) {
+			gameState = GameState.GAMEOVER;
 			GameOverLabel.GetComponent<Transform>().localPosition = Library.ScaledVector3(300, 500, -400);
 		    if (StaticGameControl.RecordGamePlayed()) {
     			DisplayAdTimer = GetCurrentMillis();
@@ -335,7 +335,7 @@ public class GameMain : MonoBehaviour {
 	}
 		
 	private void initWordSearchFunGame() {
-		gameState = GameMain.GameState.LOADING;
+		gameState = GameState.LOADING;
 		
 		Letters = new String[10,10];
 			
@@ -377,7 +377,7 @@ public class GameMain : MonoBehaviour {
 		Debug.Log("StartGame");
 		loadGameSettings();
 		if (IsGameSaved == true && isNewGame == false) {
-		    gameState = GameMain.GameState.WORDSEARCHFUN;
+		    gameState = GameState.WORDSEARCHFUN;
 			isInputPaused = false;
   	  	} else {
   		    initNewGame();
@@ -386,7 +386,7 @@ public class GameMain : MonoBehaviour {
 
 	void initNewGame () {
 		currentWordCount = 0;
-		gameState = GameMain.GameState.LOADING;
+		gameState = GameState.LOADING;
 		isInputPaused = true;
 		int[] wordSize = new int[MaxWords];
 		wordSize[0] = 8;
@@ -458,7 +458,7 @@ public class GameMain : MonoBehaviour {
 		// Saving at once means a restart before any word is found still resumes this grid and not
 		// a new one.
 		saveGameSettings();
-		gameState = GameMain.GameState.WORDSEARCHFUN;
+		gameState = GameState.WORDSEARCHFUN;
 		isInputPaused = false;
 	}
 		
