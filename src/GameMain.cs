@@ -107,7 +107,7 @@ public class GameMain : MonoBehaviour {
 
 		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 				
-		if (PlayerPrefs.GetString("IsGameSaved500", "FALSE_BOOL") == "FALSE_BOOL") {
+		if (PlayerPrefs.GetString(StaticGameControl.GamePrefIsGameSaved, StaticGameControl.FALSE_BOOL) == StaticGameControl.FALSE_BOOL) {
 			isNewGame = true;
 		} else {
 			isNewGame = false;
@@ -1051,7 +1051,7 @@ public class GameMain : MonoBehaviour {
 		Debug.Log("checkIfGameOver");
 		isGameOver = true;
 		IsGameSaved = false;
-		PlayerPrefs.SetString("IsGameSaved500", "FALSE_BOOL");
+		PlayerPrefs.SetString(StaticGameControl.GamePrefIsGameSaved, StaticGameControl.FALSE_BOOL);
 		
 		PlayerPrefs.Save();
     	UM_AdManager.instance.StartInterstitialAd();			
@@ -1305,7 +1305,7 @@ public class GameMain : MonoBehaviour {
 	bool loadGameSettings() {
   		// With no save flag, the return value is true. After a full load it is false, so a true
   		// result means nothing was loaded.
-  		if (PlayerPrefs.GetString("IsGameSaved500", "FALSE_BOOL") == "FALSE_BOOL") {
+  		if (PlayerPrefs.GetString(StaticGameControl.GamePrefIsGameSaved, StaticGameControl.FALSE_BOOL) == StaticGameControl.FALSE_BOOL) {
 			IsGameSaved = false;
 			return !IsGameSaved;
 		}
@@ -1325,7 +1325,7 @@ public class GameMain : MonoBehaviour {
 		
 		for (int Index=0; Index<MaxWords; Index++) {			
 			WordList[Index].setWord(PlayerPrefs.GetString(SaveWord[Index], string.Empty));
-			if (PlayerPrefs.GetString(SaveFound[Index], "FALSE_BOOL") == "FALSE_BOOL") {
+			if (PlayerPrefs.GetString(SaveFound[Index], StaticGameControl.FALSE_BOOL) == StaticGameControl.FALSE_BOOL) {
 				WordList[Index].setFound(false);
 			} else {
 				WordList[Index].setFound(true);
@@ -1367,9 +1367,9 @@ public class GameMain : MonoBehaviour {
 		for (int Index=0; Index<MaxWords; Index++) {
 			PlayerPrefs.SetString(SaveWord[Index], WordList[Index].getWord());
 			if (WordList[Index].isFound() == true) {
-				PlayerPrefs.SetString(SaveFound[Index], "TRUE_BOOL");
+				PlayerPrefs.SetString(SaveFound[Index], StaticGameControl.TRUE_BOOL);
 			} else {
-				PlayerPrefs.SetString(SaveFound[Index], "FALSE_BOOL");
+				PlayerPrefs.SetString(SaveFound[Index], StaticGameControl.FALSE_BOOL);
 			}
 
 			PlayerPrefs.SetFloat(SaveStartPath[Index,0], WordList[Index].getVec1cr().x);
@@ -1379,7 +1379,7 @@ public class GameMain : MonoBehaviour {
 			PlayerPrefs.SetFloat(SaveEndPath[Index,1], WordList[Index].getVec2cr().y);
 		}
 		// This key decides on launch whether loadGameSettings restores the board.
-		PlayerPrefs.SetString("IsGameSaved500", "TRUE_BOOL");
+		PlayerPrefs.SetString(StaticGameControl.GamePrefIsGameSaved, StaticGameControl.TRUE_BOOL);
 		PlayerPrefs.Save();
 		
 		IsGameSaved = true;
