@@ -947,7 +947,6 @@ public class GameMain : MonoBehaviour {
 	
 //	************************
 	
-		//GameMain
 	void restartGame() {
 		currentWordCount = 0;
 		isNewGame = true;
@@ -1007,7 +1006,6 @@ public class GameMain : MonoBehaviour {
   	public void makeToast(string message, double textSize, int fromTop, int colorText, int colorBackground, int colorBorder, bool isLongToast) {
   	}
 
-  	//GameMain
 	void checkMarkWord(int startX, int startY, int endX, int endY) {
 		if (startX != -1 && startY != -1 && endX != -1 && endY != -1) {
 			if (checkSelection(startX, startY, endX, endY) == true) {
@@ -1039,7 +1037,6 @@ public class GameMain : MonoBehaviour {
 		}
 	}
 
-	//GameMain
 	void checkIfGameOver() {
 		for (int Index=0; Index < MaxWords; Index++) {
 			if (WordList[Index].isFound() == false) {
@@ -1301,7 +1298,6 @@ public class GameMain : MonoBehaviour {
 		GetComponent<AudioSource>().Play();
 	}
 	
-	//GameMain
 	bool loadGameSettings() {
   		// With no save flag, the return value is true. After a full load it is false, so a true
   		// result means nothing was loaded.
@@ -1350,7 +1346,6 @@ public class GameMain : MonoBehaviour {
 		return !IsGameSaved;
 	}
 	
-	//GameMain
 	void saveGameSettings() {
 		// The flag stays false until every key is written, and the saved flag goes to PlayerPrefs
 		// last.
